@@ -68,5 +68,6 @@ namespace TalvaLin
 
         internal Microsoft.Office.Tools.Ribbon.RibbonTab tabMensajes;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup group1;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton button1;
     }
 }

@@ -176,9 +176,8 @@ namespace TalvaLin
                     if ((attachment.Type == Microsoft.Office.Interop.Outlook.OlAttachmentType.olByValue && attachment.Size > 0)
                         || attachment.Type == Microsoft.Office.Interop.Outlook.OlAttachmentType.olEmbeddeditem)
                     {
-                        // The TalvaLin folder under the temp path must already exist, because
-                        // nothing here creates it; the saved file is read back as base64 and then
-                        // deleted.
+                        // The saved file is read back as base64 and then deleted.
+                        System.IO.Directory.CreateDirectory(System.IO.Path.GetTempPath() + "\\TalvaLin");
                         attachment.SaveAsFile(System.IO.Path.GetTempPath() +
                                               "\\TalvaLin" +
                                               "\\" + attachment.FileName);

@@ -9,6 +9,8 @@ namespace TalvaLin
         private static ThisRibbonCollection _ThisRibbonCollection;
 
         private static ThisFormRegionCollection _ThisFormRegionCollection;
+
+        private static ThisAddIn _ThisAddIn;
         
         private Globals()
         {

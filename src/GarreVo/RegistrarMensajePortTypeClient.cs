@@ -82,4 +82,93 @@ namespace TalvaLin.GarreVo
             this.hash = hash;
         }
     }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
+    [MessageContractAttribute(WrapperName = "EstadoMensajesRequest", WrapperNamespace = "http://www.garrevo.example/", IsWrapped = true)]
+    public partial class EstadoMensajesRequest
+    {
+        [MessageBodyMemberAttribute(Namespace = "http://www.garrevo.example/", Order = 0)]
+        public string idUsuario;
+
+        public EstadoMensajesRequest()
+        {
+        }
+
+        public EstadoMensajesRequest(string idUsuario)
+        {
+            this.idUsuario = idUsuario;
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
+    [MessageContractAttribute(WrapperName = "EstadoMensajesResponse", WrapperNamespace = "http://www.garrevo.example/", IsWrapped = true)]
+    public partial class EstadoMensajesResponse
+    {
+        [MessageBodyMemberAttribute(Namespace = "http://www.garrevo.example/", Order = 0)]
+        public string mensajes;
+
+        public EstadoMensajesResponse()
+        {
+        }
+
+        public EstadoMensajesResponse(string mensajes)
+        {
+            this.mensajes = mensajes;
+        }
+    }
+
+    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [ServiceContractAttribute(Namespace = "http://www.garrevo.example/", ConfigurationName = "GarreVo.RegistrarMensajePortType")]
+    public interface RegistrarMensajePortType
+    {
+        [OperationContractAttribute(Action = "http://www.garrevo.example/RegistrarMensaje", ReplyAction = "*")]
+        RegistrarMensajeResponse RegistrarMensaje(RegistrarMensajeRequest request);
+
+        [OperationContractAttribute(Action = "http://www.garrevo.example/EstadoMensajes", ReplyAction = "*")]
+        EstadoMensajesResponse EstadoMensajes(EstadoMensajesRequest request);
+    }
+
+    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public interface RegistrarMensajePortTypeChannel : RegistrarMensajePortType, IClientChannel
+    {
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class RegistrarMensajePortTypeClient : ClientBase<RegistrarMensajePortType>, RegistrarMensajePortType
+    {
+        public RegistrarMensajePortTypeClient()
+        {
+        }
+
+        [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
+        RegistrarMensajeResponse RegistrarMensajePortType.RegistrarMensaje(RegistrarMensajeRequest request)
+        {
+            return base.Channel.RegistrarMensaje(request);
+        }
+
+        public string RegistrarMensaje(string idUsuario, string Asunto, string Texto, string NombreDestinatario, string CorreoDestinatario, string Adjunto, string NombreArchivo, bool Alertas, int Recordatorio, bool CorreoCertificado, string FechaVencimiento)
+        {
+            RegistrarMensajeRequest inValue = new RegistrarMensajeRequest(idUsuario, Asunto, Texto, NombreDestinatario, CorreoDestinatario, Adjunto, NombreArchivo, Alertas, Recordatorio, CorreoCertificado, FechaVencimiento);
+            RegistrarMensajeResponse retVal = ((RegistrarMensajePortType)(this)).RegistrarMensaje(inValue);
+            return retVal.hash;
+        }
+
+        [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
+        EstadoMensajesResponse RegistrarMensajePortType.EstadoMensajes(EstadoMensajesRequest request)
+        {
+            return base.Channel.EstadoMensajes(request);
+        }
+
+        public string EstadoMensajes(string idUsuario)
+        {
+            EstadoMensajesRequest inValue = new EstadoMensajesRequest(idUsuario);
+            EstadoMensajesResponse retVal = ((RegistrarMensajePortType)(this)).EstadoMensajes(inValue);
+            return retVal.mensajes;
+        }
+    }
 }
