@@ -78,7 +78,7 @@ def main():
     os.makedirs(store, exist_ok=True)
     cert, key = os.path.join(store, "localhost.pem"), os.path.join(store, "localhost.key")
     if not os.path.exists(cert):
-        subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "3650", "-subj", "/CN=localhost",
+        subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "3650", "-subj", "/CN=localhost/OU=%d" % time.time_ns(),
                         "-addext", "subjectAltName=DNS:localhost,IP:127.0.0.1", "-keyout", key, "-out", cert],
                        check=True, stdout=subprocess.DEVNULL, stderr=subprocess.DEVNULL)
         subprocess.run(["cert-sync", "--user", cert], check=True, stdout=subprocess.DEVNULL)
