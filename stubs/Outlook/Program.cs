@@ -38,7 +38,7 @@ namespace OutlookStandIn
             var main = new Form { Text = "Outlook", Width = 600, Height = 200 };
             FlowLayoutPanel bar = RibbonBar(ribbons, "Microsoft.Outlook.Explorer", () => { });
             var nuevo = new Button { Text = "Nuevo correo", AutoSize = true };
-            nuevo.Click += (sender, e) => Compose(outlook, ribbons).Show();
+            nuevo.Click += (sender, e) => Compose(outlook, ribbons).Show(main);
             bar.Controls.Add(nuevo);
             main.Controls.Add(bar);
             System.Windows.Forms.Application.Run(main);
@@ -51,7 +51,17 @@ namespace OutlookStandIn
                 .SelectMany(t => t.Groups).SelectMany(g => g.Items).OfType<RibbonButton>())
             {
                 var button = new Button { Text = ribbonButton.Label, AutoSize = true };
-                button.Click += (sender, e) => { beforeClick(); ribbonButton.PerformClick(); };
+                button.Click += (sender, e) =>
+                {
+                    beforeClick();
+                    ribbonButton.PerformClick();
+                    // Mono leaves the other windows disabled when a modal form ends by Hide(), as Form2 does.
+                    foreach (Form form in System.Windows.Forms.Application.OpenForms)
+                    {
+                        form.Enabled = false;
+                        form.Enabled = true;
+                    }
+                };
                 bar.Controls.Add(button);
             }
             return bar;
@@ -93,7 +103,7 @@ namespace OutlookStandIn
                 inspector.Activate();
             }));
             form.Activated += (sender, e) => inspector.Activate();
-            mail.Closed += mode => form.Close();
+            mail.Closed += mode => form.BeginInvoke((Action)form.Close);
             return form;
         }
     }
