@@ -102,6 +102,43 @@ namespace TalvaLin.Tests
             }
         }
 
+        [Fact]
+        public void Send_WithoutSubjectOrWithARefusedLogin_ShowsTheErrorAndKeepsTheDraft()
+        {
+            Account("fallos", password: "mala");
+            Compose("Ana Perez <ana@example.com>", "", "<p>Hola</p>");
+            Assert.Equal(new[] { "Debe escribir el asunto del correo" }, Answering(() => fixture.Ribbons.OfType<Ribbon1>().Single().button1.PerformClick()));
+            var mail = Compose("Ana Perez <ana@example.com>", "Contrato", "<p>Hola</p>");
+            Assert.Contains("Usuario o contraseña incorrectos", Answering(() => fixture.Ribbons.OfType<Ribbon1>().Single().button1.PerformClick()).Single());
+            Assert.Contains(mail, fixture.Outlook.Drafts);
+            Assert.Empty(Registered("fallos"));
+        }
+
+        [Fact]
+        public void Configuration_SavedValuesAreWhatTheStatusWindowSends()
+        {
+            Account("");
+            var explorer = fixture.Ribbons.OfType<Ribbon2>().Single();
+            Answering(() => explorer.button2.PerformClick(), form =>
+            {
+                form.Controls["textBoxIdentidad"].Text = "estado";
+                ((Button)form.Controls["buttonGuardar"]).PerformClick();
+            });
+            Assert.Equal("estado", Properties.Settings.Default.identidad);
+            Compose("Ana Perez <ana@example.com>", "Informe", "<p>Hola</p>");
+            Answering(() => fixture.Ribbons.OfType<Ribbon1>().Single().button1.PerformClick());
+
+            explorer.button1.PerformClick();
+            var estado = System.Windows.Forms.Application.OpenForms.OfType<EstadoMensajes>().Single();
+            var fila = ((ListView)estado.Controls["listViewMensajes"]).Items.Cast<ListViewItem>().Single();
+            estado.Close();
+            Assert.Equal(new[] { "Ana Perez <ana@example.com>", "Informe", "Registrado" }, fila.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(c => c.Text));
+
+            Account("estado", password: "mala");
+            Assert.Contains("Usuario o contraseña incorrectos", Answering(() => explorer.button1.PerformClick()).Single());
+            System.Windows.Forms.Application.OpenForms.OfType<EstadoMensajes>().Single().Close();
+        }
+
         private void Account(string identidad, bool correoSeguro = false, string password = "secreto")
         {
             Properties.Settings.Default.Domain = fixture.Domain;
