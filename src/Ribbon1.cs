@@ -106,7 +106,7 @@ namespace TalvaLin
                         texto = this.miMail.HTMLBody;
                         break;
                     case Microsoft.Office.Interop.Outlook.OlBodyFormat.olFormatRichText:
-                        texto = this.miMail.RTFBody;
+                        texto = Encoding.Default.GetString((byte[])this.miMail.RTFBody);
                         break;
                     default:
                         texto = this.miMail.Body;
@@ -149,8 +149,10 @@ namespace TalvaLin
                 foreach (Attachment at in this.miMail.Attachments)
                 {
                     // Reads the attachment's content ID. HTML bodies refer to inline images as
-                    // cid:<id>, so an empty value means an ordinary attachment.
-                    string conCID = at.PropertyAccessor.GetProperty("http://schemas.microsoft.com/mapi/proptag/0x3712001E");
+                    // cid:<id>, so an empty or missing value means an ordinary attachment.
+                    string conCID = "";
+                    try { conCID = at.PropertyAccessor.GetProperty("http://schemas.microsoft.com/mapi/proptag/0x3712001E"); }
+                    catch (System.Runtime.InteropServices.COMException) { }
                     string extension = Path.GetExtension(at.FileName).TrimStart('.');
                     string pathToAttachment = Path.GetFullPath(at.FileName);
 

@@ -14,6 +14,7 @@ namespace TalvaLin
         {
             TalvaLin.FormularioConfiguracion configuracion = new FormularioConfiguracion();
             configuracion.ShowDialog();
+            configuracion.Dispose();
         }
 
         private void button1_Click(object sender, RibbonControlEventArgs e)

@@ -60,7 +60,8 @@ namespace Microsoft.Office.Interop.Outlook
         public string To { get; set; }
         public OlBodyFormat BodyFormat { get; set; }
         public string HTMLBody { get; set; }
-        public string RTFBody { get; set; }
+        /// <summary>A byte array, as in Outlook.</summary>
+        public dynamic RTFBody { get; set; }
         public string Body { get; set; }
         public Attachments Attachments { get; private set; }
 
@@ -235,13 +236,15 @@ namespace Microsoft.Office.Interop.Outlook
             this.attachment = attachment;
         }
 
-        /// <summary>Knows only the content id: the file name, when the HTML body shows it as cid:NAME.</summary>
+        /// <summary>Knows only the content id: the file name, when the HTML body shows it as cid:NAME;
+        /// an attachment without one has no such property, and Outlook throws for it.</summary>
         public string GetProperty(string schemaName)
         {
             if (schemaName != ContentId)
                 throw new ArgumentException(schemaName);
-            bool shown = mail.BodyFormat == OlBodyFormat.olFormatHTML && (mail.HTMLBody ?? "").Contains("cid:" + attachment.FileName);
-            return shown ? attachment.FileName : "";
+            if (mail.BodyFormat != OlBodyFormat.olFormatHTML || !(mail.HTMLBody ?? "").Contains("cid:" + attachment.FileName))
+                throw new System.Runtime.InteropServices.COMException("La propiedad no existe", unchecked((int)0x8004010F));
+            return attachment.FileName;
         }
     }
 }

@@ -94,7 +94,7 @@ namespace OutlookStandIn
                 mail.Subject = subject.Text;
                 mail.BodyFormat = (OlBodyFormat)format.SelectedItem;
                 mail.HTMLBody = mail.BodyFormat == OlBodyFormat.olFormatHTML ? body.Text : null;
-                mail.RTFBody = mail.BodyFormat == OlBodyFormat.olFormatRichText ? body.Text : null;
+                mail.RTFBody = mail.BodyFormat == OlBodyFormat.olFormatRichText ? System.Text.Encoding.Default.GetBytes(body.Text) : null;
                 mail.Body = body.Text;
                 while (mail.Attachments.Count > 0)
                     mail.Attachments.Remove(1);

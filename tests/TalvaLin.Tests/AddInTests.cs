@@ -103,6 +103,17 @@ namespace TalvaLin.Tests
         }
 
         [Fact]
+        public void Send_RichTextMail_RegistersItsRtfText()
+        {
+            Account("rtf");
+            var mail = Compose("Ana Perez <ana@example.com>", "Informe", null);
+            mail.BodyFormat = OlBodyFormat.olFormatRichText;
+            mail.RTFBody = System.Text.Encoding.Default.GetBytes(@"{\rtf1 Hola}");
+            Answering(() => fixture.Ribbons.OfType<Ribbon1>().Single().button1.PerformClick());
+            Assert.Equal(@"{\rtf1 Hola}", Registered("rtf").Single()["Texto"]);
+        }
+
+        [Fact]
         public void Send_WithoutSubjectOrWithARefusedLogin_ShowsTheErrorAndKeepsTheDraft()
         {
             Account("fallos", password: "mala");
