@@ -297,7 +297,7 @@ namespace TalvaLin
 
                     // result is replaced on each call, so only the last recipient's reply is
                     // checked and shown below.
-                    result = objWS.RegistrarMensaje(identidad_consumo, asunto, texto, nombre_destino, correo_destino, base64Adjunto, nombreArchivo, Properties.Settings.Default.recibirNotificaciones,0, Properties.Settings.Default.correoSeguro, Properties.Settings.Default.fechavencimiento.ToString());
+                    result = objWS.RegistrarMensaje(identidad_consumo, asunto, texto, nombre_destino, correo_destino, base64Adjunto, nombreArchivo, Properties.Settings.Default.recibirNotificaciones,0, Properties.Settings.Default.correoSeguro, Properties.Settings.Default.fechavencimiento);
 
                 }
 
